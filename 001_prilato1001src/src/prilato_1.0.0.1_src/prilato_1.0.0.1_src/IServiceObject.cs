@@ -1,0 +1,6 @@
+namespace NorreBex.Net
+{
+    public interface IServiceObject
+    {
+    }
+}
