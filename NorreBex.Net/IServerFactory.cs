@@ -7,6 +7,6 @@ namespace NorreBex.Net
         DataSet GetUsers();
         IServiceObject GetServerObject(Ticket ticket, string host);
         Licence Login(string userId, string password);
-        void Logout(Ticket t);
+        void Logout(Ticket ticket);
     }
 }
